@@ -107,6 +107,35 @@ namespace DotWrapper.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Chooses the folder in the next folder browser.
+        /// </summary>
+        public static void ChooseFolder(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "DialogForm");
+                if (dialog == null)
+                    return;
+                timer.Dispose();
+                object browser = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+                browser.GetType().GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(browser, path);
+                dialog.DialogResult = DialogResult.OK;
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// The number of steps and the current step that the page's indicator shows.
+        /// </summary>
+        public static int[] Indicator()
+        {
+            ZenveNo.UILayouts.UIComponents.SimplePageIndicator indicator = Find<ZenveNo.UILayouts.UIComponents.SimplePageIndicator>("simplePageIndicator");
+            Func<string, int> field = name => (int)indicator.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(indicator);
+            return new[] { field("count"), field("current") };
+        }
+
         public static void WaitFor(Func<bool> condition, int seconds = 60)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
