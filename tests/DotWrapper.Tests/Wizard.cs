@@ -159,7 +159,6 @@ namespace DotWrapper.Tests
                 return;
             string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs"));
             server = Process.Start(new ProcessStartInfo("bash", $"\"{stubs}/serve.sh\" {Port} \"{Served}\"") { UseShellExecute = false });
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => server.Kill();
             WaitFor(() =>
             {
                 try

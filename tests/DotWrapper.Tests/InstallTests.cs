@@ -1,0 +1,150 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using ZenveNo;
+using ZenveNo.Professional.Packages;
+using ZenveNo.UILayouts.UIComponents;
+using static DotWrapper.Tests.Wizard;
+
+namespace DotWrapper.Tests
+{
+    public class InstallTests
+    {
+        private static string ReaderFolder => Path.Combine(Folder, "Evviria Reader");
+
+        private static void ExpressToProgress(params string[] args)
+        {
+            Start(args);
+            ClickAndWait<FrmLicensePage>("btnNext");
+            ClickAndWait<FrmOptionalPage>("btnNext");
+            Click("btnNext");
+        }
+
+        private static void CustomToProgress(string folder)
+        {
+            Start();
+            Find<CheckBox>("chbCustomInstall").Checked = true;
+            ClickAndWait<FrmLicensePage>("btnNext");
+            ClickAndWait<FrmInstallLocationPage>("btnNext");
+            Find<TextBox>("folderSelectBox").Text = folder;
+            ClickAndWait<FrmComponentsPage>("btnNext");
+            Find<CheckBox>("checkBoxCompPlugin").Checked = false;
+            ClickAndWait<FrmTasksPage>("btnNext");
+            Find<CheckBox>("checkBoxTaskDesktop").Checked = false;
+            ClickAndWait<FrmOptionalPage>("btnNext");
+            Click("btnNext");
+        }
+
+        [Fact]
+        public void ExpressInstallDownloadsAndRunsTheSetupThenLoadsTheFinishPage()
+        {
+            ExpressToProgress("/EXTRA_PARAMS=/TASKS=\"desktopicon\"");
+            Assert.Equal(new[] { 4, 2 }, Indicator());
+            ProgressBarEx bar = Find<ProgressBarEx>("txtProgressBar");
+            RichTextBoxEx value = Find<RichTextBoxEx>("txtProgressValue");
+
+            WaitFor(() => bar.Value == 100 || Page is FrmFinishPage);
+            Assert.Equal("100% Completed", value.Text);
+            WaitFor(() => Page is FrmFinishPage);
+
+            Assert.Equal(new[] { 4, 3 }, Indicator());
+            Assert.Equal(new[] { "/TASKS=desktopicon" }, File.ReadAllLines(Path.Combine(ReaderFolder, "install.txt")));
+        }
+
+        [Fact]
+        public void CustomChoicesReachTheSetup()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            CustomToProgress(folder);
+            Assert.Equal(new[] { 7, 5 }, Indicator());
+
+            WaitFor(() => Page is FrmFinishPage);
+
+            Assert.Equal(new[] { "/COMPONENTS=pdfviewer, ffse, ffSpellCheck", "/TASKS=startmenufolder, Quicklaunchicon, setDefaultReader, DisplayInBrowser, setCollectData", "/DIR=" + folder },
+                File.ReadAllLines(Path.Combine(folder, "install.txt")));
+            Assert.Equal(new[] { 7, 6 }, Indicator());
+        }
+
+        [Fact]
+        public void AFailedSetupShowsRetryWhichRunsItAgain()
+        {
+            string blocker = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            File.WriteAllText(blocker, "");
+            CustomToProgress(Path.Combine(blocker, "Evviria Reader"));
+
+            WaitFor(() => Find<ButtonEx>("btnRetry").Visible);
+            Assert.Equal("The setup did not finish. Click RETRY to run it again.", Find<RichTextBoxEx>("txtProgressStatus").Text);
+            Assert.IsType<FrmProgressPage>(Page);
+
+            File.Delete(blocker);
+            Click("btnRetry");
+            WaitFor(() => Page is FrmFinishPage);
+            Assert.True(File.Exists(Path.Combine(blocker, "Evviria Reader", "Evviria.exe")));
+        }
+
+        [Fact]
+        public void AFailedDownloadLoadsTheDownloadErrorPageWhoseCloseEnds()
+        {
+            ExpressToProgress("/DOWNLOAD_URL=" + Url + "Missing.exe");
+
+            WaitFor(() => Page is FrmDownloadErrorPage);
+            Click("btnClose");
+
+            Assert.True(Ended);
+        }
+
+        [Fact]
+        public void FinishFinalisesStartsTheInstalledApplicationAndCloses()
+        {
+            ExpressToProgress();
+            WaitFor(() => Page is FrmFinishPage);
+            Assert.True(Find<CheckBox>("txtExecuteOnClose").Visible);
+            Assert.True(Directory.Exists(PackageManagerPro.PackagesFolder));
+
+            Click("btnFinish");
+
+            Assert.True(Ended);
+            Assert.False(Directory.Exists(PackageManagerPro.PackagesFolder));
+            WaitFor(() => File.Exists(Path.Combine(ReaderFolder, "started.txt")));
+        }
+
+        [Fact]
+        public void FinishOffersNoLaunchWhenTheInstalledApplicationIsMissing()
+        {
+            Start();
+
+            ZenveNo.Installation.WinForm.FormPageManager.GetManager().LoadFormName("finishPage");
+
+            Assert.False(Find<CheckBox>("txtExecuteOnClose").Visible);
+        }
+
+        [Fact]
+        public void ALaterRunProposesTheFolderThatTheEarlierRunInstalledInto()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            CustomToProgress(folder);
+            WaitFor(() => Page is FrmFinishPage);
+            Click("btnFinish");
+
+            Program.Start(new string[0]);
+            Program.FrmParent.Show();
+            WaitFor(() => Page is FrmSplash);
+            ClickAndWait<FrmLicensePage>("btnNext");
+
+            Assert.Equal(folder, Config("INSTALLATION_FOLDER"));
+        }
+
+        [Fact]
+        public void ClosingTheProgressPageBeforeTheEndAsksAndNoKeepsInstalling()
+        {
+            ExpressToProgress();
+
+            Answer(DialogResult.No);
+            Click("btnQuit");
+
+            Assert.Equal("The installation is not finished. Are you sure you want to quit?", LastMessage);
+            WaitFor(() => Page is FrmFinishPage);
+            Assert.False(Ended);
+        }
+    }
+}
