@@ -15,18 +15,10 @@ namespace DotWrapper.Tests
             return File.Exists(log) ? File.ReadAllLines(log) : new string[0];
         }
 
-        private static void ExpressInstall(params string[] args)
-        {
-            Start(args);
-            ClickAndWait<FrmLicensePage>("btnNext");
-            ClickAndWait<FrmOptionalPage>("btnNext");
-            Click("btnNext");
-        }
-
         [Fact]
         public void AGoodDownloadIsReportedAndEveryReportIsSentWhenFinalisingReturns()
         {
-            ExpressInstall();
+            ExpressToProgress();
             WaitFor(() => Page is FrmFinishPage);
 
             ZenveNoManager.GetManager().FinalizeInstaller(false);
@@ -37,7 +29,7 @@ namespace DotWrapper.Tests
         [Fact]
         public void AFailedDownloadIsReported()
         {
-            ExpressInstall("/DOWNLOAD_URL=" + Url + "Missing.exe");
+            ExpressToProgress("/DOWNLOAD_URL=" + Url + "Missing.exe");
             WaitFor(() => Page is FrmDownloadErrorPage);
 
             Click("btnClose");
@@ -50,7 +42,7 @@ namespace DotWrapper.Tests
         [InlineData("http://127.0.0.1:1/analytics")]
         public void WithoutAnAnalyticsServerTheInstallerRunsOn(string analyticsUrl)
         {
-            ExpressInstall("/ANALYTICS_URL=" + analyticsUrl);
+            ExpressToProgress("/ANALYTICS_URL=" + analyticsUrl);
             WaitFor(() => Page is FrmFinishPage);
 
             Click("btnFinish");

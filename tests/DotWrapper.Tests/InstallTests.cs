@@ -12,14 +12,6 @@ namespace DotWrapper.Tests
     {
         private static string ReaderFolder => Path.Combine(Folder, "Evviria Reader");
 
-        private static void ExpressToProgress(params string[] args)
-        {
-            Start(args);
-            ClickAndWait<FrmLicensePage>("btnNext");
-            ClickAndWait<FrmOptionalPage>("btnNext");
-            Click("btnNext");
-        }
-
         private static void CustomToProgress(string folder)
         {
             Start();

@@ -62,10 +62,7 @@ namespace DotWrapper.Tests
         [Fact]
         public void AnUntickedOfferIsNotInstalled()
         {
-            Start();
-            ClickAndWait<FrmLicensePage>("btnNext");
-            ClickAndWait<FrmOptionalPage>("btnNext");
-            ClickAndWait<FrmProgressPage>("btnNext");
+            ExpressToProgress();
             WaitFor(() => Page is FrmFinishPage);
 
             Assert.True(File.Exists(Path.Combine(Folder, "Evviria Reader", "install.txt")));

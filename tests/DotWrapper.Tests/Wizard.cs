@@ -67,6 +67,17 @@ namespace DotWrapper.Tests
             WaitFor(() => Page is ZenveNo.FrmSplash);
         }
 
+        /// <summary>
+        /// Takes the express path from the splash page to the progress page.
+        /// </summary>
+        public static void ExpressToProgress(params string[] args)
+        {
+            Start(args);
+            ClickAndWait<ZenveNo.FrmLicensePage>("btnNext");
+            ClickAndWait<ZenveNo.FrmOptionalPage>("btnNext");
+            Click("btnNext");
+        }
+
         public static T Find<T>(string name) where T : Control
         {
             return (T)Page.Controls.Find(name, true).Single();
