@@ -14,9 +14,7 @@ namespace DotWrapper.Tests
 
         private static void CustomToProgress(string folder)
         {
-            Start();
-            Find<CheckBox>("chbCustomInstall").Checked = true;
-            ClickAndWait<FrmLicensePage>("btnNext");
+            StartCustom();
             ClickAndWait<FrmInstallLocationPage>("btnNext");
             Find<TextBox>("folderSelectBox").Text = folder;
             ClickAndWait<FrmComponentsPage>("btnNext");

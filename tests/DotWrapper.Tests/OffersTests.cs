@@ -28,9 +28,7 @@ namespace DotWrapper.Tests
             Assert.Contains(Offer.Parent.Controls.OfType<Label>(), label => label.Text == "Merge, split and convert PDF files from the desktop.");
             ClickAndWait<FrmLicensePage>("btnBack");
 
-            Start();
-            Find<CheckBox>("chbCustomInstall").Checked = true;
-            ClickAndWait<FrmLicensePage>("btnNext");
+            StartCustom();
             ClickAndWait<FrmInstallLocationPage>("btnNext");
             ClickAndWait<FrmComponentsPage>("btnNext");
             ClickAndWait<FrmTasksPage>("btnNext");

@@ -12,13 +12,6 @@ namespace DotWrapper.Tests
 {
     public class PagesTests
     {
-        private static void StartCustom(params string[] args)
-        {
-            Start(args);
-            Find<CheckBox>("chbCustomInstall").Checked = true;
-            ClickAndWait<FrmLicensePage>("btnNext");
-        }
-
         [Fact]
         public void LicensePageProposesThePreviousInstallFolderWhileItExists()
         {

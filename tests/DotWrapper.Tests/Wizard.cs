@@ -68,6 +68,16 @@ namespace DotWrapper.Tests
         }
 
         /// <summary>
+        /// Ticks "Custom Installation" on the splash page and goes on to the license page.
+        /// </summary>
+        public static void StartCustom(params string[] args)
+        {
+            Start(args);
+            Find<CheckBox>("chbCustomInstall").Checked = true;
+            ClickAndWait<ZenveNo.FrmLicensePage>("btnNext");
+        }
+
+        /// <summary>
         /// Takes the express path from the splash page to the progress page.
         /// </summary>
         public static void ExpressToProgress(params string[] args)
