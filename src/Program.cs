@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using ZenveNo;
+using ZenveNo.Infrastructure;
 using ZenveNo.Installation.WinForm;
 using ZenveNo.Professional;
 
@@ -19,6 +20,9 @@ namespace DotWrapper
             Application.EnableVisualStyles();
             Start(args);
             Application.Run(FrmParent);
+            // A window closed while the install thread runs ends the program, whatever that thread is doing.
+            if (ZenveNoLauncher.Instance?.InstallThread?.IsAlive == true)
+                Environment.Exit(0);
         }
 
         /// <summary>

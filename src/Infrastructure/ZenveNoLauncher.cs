@@ -17,6 +17,8 @@ namespace ZenveNo.Infrastructure
 
         public PackageManagerPro PkgManager;
 
+        public Thread InstallThread;
+
         private readonly Dictionary<string, InstallerEventHandler> eventHandlers = new Dictionary<string, InstallerEventHandler>();
 
         public abstract void InitInstaller(string[] args, Assembly assembly);
@@ -46,7 +48,8 @@ namespace ZenveNo.Infrastructure
         /// </summary>
         public void Activate()
         {
-            new Thread(PkgManager.Install) { IsBackground = true }.Start();
+            InstallThread = new Thread(PkgManager.Install) { IsBackground = true };
+            InstallThread.Start();
         }
 
         public virtual void FinalizeInstaller(bool runOnClose)

@@ -1,4 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using Xunit;
 using ZenveNo;
@@ -135,6 +139,34 @@ namespace DotWrapper.Tests
             Assert.Equal("The installation is not finished. Are you sure you want to quit?", LastMessage);
             WaitFor(() => Page is FrmFinishPage);
             Assert.False(Ended);
+        }
+
+        [Fact]
+        public void QuittingDuringTheDownloadEndsTheProgram()
+        {
+            // A server that takes the connection and never answers keeps the download running.
+            TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
+            slow.Start();
+            Start();
+            Program.FrmParent.Dispose();
+            string download = $"/DOWNLOAD_URL=http://127.0.0.1:{((IPEndPoint)slow.LocalEndpoint).Port}/EvviriaSetup.exe";
+            string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../src/bin/Debug/net48/DotWrapper.exe"));
+            using (Process installer = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" /OFFERS_URL={Url}offers.xml /ANALYTICS_URL={Url}analytics {download}") { UseShellExecute = false, WorkingDirectory = Folder }))
+            {
+                // CONTINUE, I AGREE and NEXT; then X on the progress page, and Yes.
+                string window = "search --sync --onlyvisible --maxdepth 1 --name \"^Evviria Reader$\" ";
+                Process.Start("xdotool", window + "sleep 3 mousemove --window %1 531 386 click 1 sleep 3 click 1 sleep 3 click 1 sleep 3").WaitForExit();
+                bool downloading = slow.Pending();
+                Process.Start("xdotool", window + "mousemove --window %1 578 18 click 1 sleep 2").WaitForExit();
+                Process.Start("xdotool", "key Return").WaitForExit();
+
+                bool ended = installer.WaitForExit(15000);
+                if (!ended)
+                    installer.Kill();
+                Assert.True(downloading);
+                Assert.True(ended);
+            }
+            slow.Stop();
         }
     }
 }
