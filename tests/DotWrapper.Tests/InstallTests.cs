@@ -147,11 +147,11 @@ namespace DotWrapper.Tests
             // A server that takes the connection and never answers keeps the download running.
             TcpListener slow = new TcpListener(IPAddress.Loopback, 0);
             slow.Start();
-            Start();
-            Program.FrmParent.Dispose();
+            StartServer();
+            Program.FrmParent?.Dispose();
             string download = $"/DOWNLOAD_URL=http://127.0.0.1:{((IPEndPoint)slow.LocalEndpoint).Port}/EvviriaSetup.exe";
             string exe = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../src/bin/Debug/net48/DotWrapper.exe"));
-            using (Process installer = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" /OFFERS_URL={Url}offers.xml /ANALYTICS_URL={Url}analytics {download}") { UseShellExecute = false, WorkingDirectory = Folder }))
+            using (Process installer = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" /OFFERS_URL={Url}offers.xml /ANALYTICS_URL={Url}analytics {download}") { UseShellExecute = false }))
             {
                 // CONTINUE, I AGREE and NEXT; then X on the progress page, and Yes.
                 string window = "search --sync --onlyvisible --maxdepth 1 --name \"^Evviria Reader$\" ";

@@ -174,7 +174,7 @@ namespace DotWrapper.Tests
             return ConfigParser.GetConfig().GetStringValue("//Config/" + name, null);
         }
 
-        private static void StartServer()
+        public static void StartServer()
         {
             if (server != null)
                 return;
