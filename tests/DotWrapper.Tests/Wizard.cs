@@ -44,6 +44,9 @@ namespace DotWrapper.Tests
         public static void Start(params string[] args)
         {
             StartServer();
+            // An earlier test's install posts its progress to the shared pages: let it end and be shown first.
+            WaitFor(() => ZenveNoLauncher.Instance?.InstallThread?.IsAlive != true);
+            Application.DoEvents();
             if (Program.FrmParent != null && !Program.FrmParent.IsDisposed)
                 Program.FrmParent.Dispose();
             Folder = Path.Combine(Path.GetTempPath(), "DotWrapper.Tests." + Guid.NewGuid().ToString("N"));
