@@ -65,8 +65,11 @@ namespace ZenveNo
         private void RichTextBoxContentsResized(object sender, EventArgs e)
         {
             var rtb = sender as RichTextBox;
-            SizeF strSize = Graphics.FromHwnd(rtb.Handle).MeasureString(rtb.Text, rtb.Font);
-            rtb.Size = strSize.ToSize();
+            using (Graphics graphics = Graphics.FromHwnd(rtb.Handle))
+            {
+                SizeF strSize = graphics.MeasureString(rtb.Text, rtb.Font);
+                rtb.Size = strSize.ToSize();
+            }
         }
 
         protected override void BackgroundMouseDown(object sender, MouseEventArgs e)

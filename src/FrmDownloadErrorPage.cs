@@ -227,6 +227,7 @@ namespace ZenveNo
             this.btnQuit.Size = new Size(16, 16);
             this.btnQuit.TabIndex = 25;
             this.btnQuit.TabStop = false;
+            this.btnQuit.Click += new EventHandler(this.QuitButtonClick);
             // 
             // imgProductLogoSmall
             // 

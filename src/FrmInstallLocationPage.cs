@@ -35,8 +35,11 @@ namespace ZenveNo
         private void RichTextBoxContentsResized(object sender, EventArgs e)
         {
             RichTextBox richTextBox = sender as RichTextBox;
-            Size size = Graphics.FromHwnd(richTextBox.Handle).MeasureString(richTextBox.Text, richTextBox.Font).ToSize();
-            richTextBox.Size = size;
+            using (Graphics graphics = Graphics.FromHwnd(richTextBox.Handle))
+            {
+                Size size = graphics.MeasureString(richTextBox.Text, richTextBox.Font).ToSize();
+                richTextBox.Size = size;
+            }
         }
 
         protected override void BackgroundMouseDown(object sender, MouseEventArgs e)
@@ -75,6 +78,12 @@ namespace ZenveNo
 
         protected override void NextPage(object sender, EventArgs e)
         {
+            // A typed folder is refused as a browsed one is, and the page stays.
+            if (this.HasNonASCIIChars(this.folderSelectBox.Text))
+            {
+                MessageBox.Show("Please select a folder that is in English and doesn't have any special characters", "Invalid folder Selection");
+                return;
+            }
             // Saving before loading the next form lets later pages read the chosen folder.
             ConfigParser.GetConfig().SetStringValue("//Config/INSTALLATION_FOLDER", this.folderSelectBox.Text);
             FormPageManager.GetManager().LoadNextForm();
@@ -82,17 +91,19 @@ namespace ZenveNo
 
         private void OpenFolderBrowser(object sender, EventArgs e)
         {
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            // Cancelling the dialog keeps the current folder unchanged.
-            if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
-                return;
-            // A rejected path leaves the text box holding its previous folder.
-            if (this.HasNonASCIIChars(folderBrowserDialog.SelectedPath))
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
             {
-                MessageBox.Show("Please select a folder that is in English and doesn't have any special characters", "Invalid folder Selection");
+                // Cancelling the dialog keeps the current folder unchanged.
+                if (folderBrowserDialog.ShowDialog() != DialogResult.OK)
+                    return;
+                // A rejected path leaves the text box holding its previous folder.
+                if (this.HasNonASCIIChars(folderBrowserDialog.SelectedPath))
+                {
+                    MessageBox.Show("Please select a folder that is in English and doesn't have any special characters", "Invalid folder Selection");
+                }
+                else
+                    this.folderSelectBox.Text = folderBrowserDialog.SelectedPath;
             }
-            else
-                this.folderSelectBox.Text = folderBrowserDialog.SelectedPath;
         }
 
         protected override void Dispose(bool disposing)

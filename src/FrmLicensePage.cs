@@ -24,8 +24,11 @@ namespace ZenveNo
         void RichTextBoxContentsResized(Object sender, EventArgs e)
         {
             RichTextBox rChatBox = (sender as RichTextBox);
-            SizeF stringSize = Graphics.FromHwnd(rChatBox.Handle).MeasureString(rChatBox.Text, rChatBox.Font);
-            rChatBox.Size = stringSize.ToSize();
+            using (Graphics graphics = Graphics.FromHwnd(rChatBox.Handle))
+            {
+                SizeF stringSize = graphics.MeasureString(rChatBox.Text, rChatBox.Font);
+                rChatBox.Size = stringSize.ToSize();
+            }
         }
         protected override void BackgroundMouseDown(object sender, MouseEventArgs e)
         {

@@ -63,9 +63,12 @@ namespace ZenveNo
             var rtb = sender as RichTextBox;
 
             // Get the preferred size of the text. 
-            Size preferredSize = Graphics.FromHwnd(rtb.Handle).MeasureString(rtb.Text, rtb.Font).ToSize();
+            using (Graphics graphics = Graphics.FromHwnd(rtb.Handle))
+            {
+                Size preferredSize = graphics.MeasureString(rtb.Text, rtb.Font).ToSize();
 
-            rtb.Size = preferredSize;
+                rtb.Size = preferredSize;
+            }
         }
 
         protected override void BackgroundMouseDown(object sender, MouseEventArgs e)

@@ -76,6 +76,14 @@ namespace DotWrapper.Tests
             Click("btnBrowse");
             Assert.Equal("/srv/Reader", folder.Text);
 
+            Answer(DialogResult.OK);
+            folder.Text = "/srv/Évviria";
+            Click("btnNext");
+            Assert.Equal("Please select a folder that is in English and doesn't have any special characters", LastMessage);
+            Assert.IsType<FrmInstallLocationPage>(Page);
+            Assert.Equal("/opt/Evviria Reader", Config("INSTALLATION_FOLDER"));
+            folder.Text = "/srv/Reader";
+
             ClickAndWait<FrmComponentsPage>("btnNext");
             Assert.Equal("/srv/Reader", Config("INSTALLATION_FOLDER"));
             ClickAndWait<FrmInstallLocationPage>("btnBack");
