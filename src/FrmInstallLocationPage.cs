@@ -12,7 +12,7 @@ namespace ZenveNo
 {
     public class FrmInstallLocationPage : DotForm
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private RichTextBoxEx txtProductTitleSmall;
         private ButtonEx btnNext;
         private PictureBoxEx btnQuit;
@@ -157,7 +157,7 @@ namespace ZenveNo
             this.imgProductLogoSmall.Anchor = AnchorStyles.Top;
             this.imgProductLogoSmall.BackColor = Color.WhiteSmoke;
             this.imgProductLogoSmall.BackgroundImageLayout = ImageLayout.Center;
-            this.imgProductLogoSmall.Image = (Image)DotWrapper.Properties.Resources.Icon;
+            this.imgProductLogoSmall.Image = DotWrapper.Properties.Resources.Icon;
             this.imgProductLogoSmall.Location = new Point(10, 10);
             this.imgProductLogoSmall.Name = "imgProductLogoSmall";
             this.imgProductLogoSmall.Rounded = true;
@@ -170,7 +170,7 @@ namespace ZenveNo
             this.btnQuit.BackColor = Color.Transparent;
             this.btnQuit.BackgroundImageLayout = ImageLayout.Center;
             this.btnQuit.Cursor = Cursors.Hand;
-            this.btnQuit.Image = (Image)DotWrapper.Properties.Resources.Close_Icon;
+            this.btnQuit.Image = DotWrapper.Properties.Resources.Close_Icon;
             this.btnQuit.Location = new Point(570, 10);
             this.btnQuit.Name = "btnQuit";
             this.btnQuit.Rounded = false;
@@ -182,7 +182,7 @@ namespace ZenveNo
             this.imgProductLogo.Anchor = AnchorStyles.Top;
             this.imgProductLogo.BackColor = Color.Transparent;
             this.imgProductLogo.BackgroundImageLayout = ImageLayout.Center;
-            this.imgProductLogo.Image = (Image)DotWrapper.Properties.Resources.Logo;
+            this.imgProductLogo.Image = DotWrapper.Properties.Resources.Logo;
             this.imgProductLogo.Location = new Point(498, 59);
             this.imgProductLogo.Name = "imgProductLogo";
             this.imgProductLogo.Rounded = false;

@@ -147,7 +147,7 @@ namespace ZenveNo
             btnQuit.BackColor = System.Drawing.Color.Transparent;
             btnQuit.BackgroundImageLayout = ImageLayout.Center;
             btnQuit.Cursor = Cursors.Hand;
-            btnQuit.Image = (System.Drawing.Image)DotWrapper.Properties.Resources.Close_Icon;
+            btnQuit.Image = DotWrapper.Properties.Resources.Close_Icon;
             btnQuit.Location = new System.Drawing.Point(570, 10);
             btnQuit.Name = "btnQuit";
             btnQuit.Rounded = false;
@@ -181,7 +181,7 @@ namespace ZenveNo
             imgProductLogoSmall.Anchor = AnchorStyles.Top;
             imgProductLogoSmall.BackColor = System.Drawing.Color.WhiteSmoke;
             imgProductLogoSmall.BackgroundImageLayout = ImageLayout.Center;
-            imgProductLogoSmall.Image = (System.Drawing.Image)DotWrapper.Properties.Resources.Icon;
+            imgProductLogoSmall.Image = DotWrapper.Properties.Resources.Icon;
             imgProductLogoSmall.Location = new System.Drawing.Point(10, 10);
             imgProductLogoSmall.Name = "imgProductLogoSmall";
             imgProductLogoSmall.Rounded = true;
@@ -215,7 +215,7 @@ namespace ZenveNo
             // gifLoading
             // 
             gifLoading.BackColor = System.Drawing.Color.Transparent;
-            gifLoading.Image = (System.Drawing.Image)DotWrapper.Properties.Resources.LoadingGif;
+            gifLoading.Image = DotWrapper.Properties.Resources.LoadingGif;
             gifLoading.Location = new System.Drawing.Point(220, 200);
             gifLoading.Name = "gifLoading";
             gifLoading.Size = new System.Drawing.Size(199, 87);
@@ -264,7 +264,7 @@ namespace ZenveNo
             icnDownload.Anchor = AnchorStyles.Top;
             icnDownload.BackColor = System.Drawing.Color.Transparent;
             icnDownload.BackgroundImageLayout = ImageLayout.Center;
-            icnDownload.Image = (System.Drawing.Image)DotWrapper.Properties.Resources.Download_Icon;
+            icnDownload.Image = DotWrapper.Properties.Resources.Download_Icon;
             icnDownload.Location = new System.Drawing.Point(62, 140);
             icnDownload.Name = "icnDownload";
             icnDownload.Rounded = false;
@@ -299,7 +299,7 @@ namespace ZenveNo
             imgProductLogo.Anchor = AnchorStyles.Top;
             imgProductLogo.BackColor = System.Drawing.Color.Transparent;
             imgProductLogo.BackgroundImageLayout = ImageLayout.Center;
-            imgProductLogo.Image = (System.Drawing.Image)DotWrapper.Properties.Resources.Logo;
+            imgProductLogo.Image = DotWrapper.Properties.Resources.Logo;
             imgProductLogo.Location = new System.Drawing.Point(460, 80);
             imgProductLogo.Name = "imgProductLogo";
             imgProductLogo.Rounded = false;

@@ -85,7 +85,7 @@ namespace ZenveNo
         {
             Color check = Installation.Configuration.ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
             Color unCheck = Installation.Configuration.ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
-            simplePageIndicator.SetCount(7, (byte)3, check, unCheck);
+            simplePageIndicator.SetCount(7, 3, check, unCheck);
             base.OnShown(sender, e);
         }
 
