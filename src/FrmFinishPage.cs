@@ -21,8 +21,8 @@ namespace ZenveNo
         private string executionPath;
 
         private System.ComponentModel.IContainer components;
-        private CheckBoxEx txtExecuteOnClose;
-        private PictureBoxEx downloadIcon;
+        private CheckBoxEx chbExecuteOnClose;
+        private PictureBoxEx icnSuccess;
         private RichTextBoxEx txtText;
         private PictureBoxEx imgProductLogo;
         private ButtonEx btnFinish;
@@ -83,7 +83,7 @@ namespace ZenveNo
             // The path is read on every show, after installation has written the uninstall entry;
             // when it comes back empty the launch option is hidden.
             executionPath = GetExecutionPath();
-            if (executionPath == "") txtExecuteOnClose.Visible = false;
+            if (executionPath == "") chbExecuteOnClose.Visible = false;
 
             base.OnShown(sender, e);
 
@@ -109,7 +109,7 @@ namespace ZenveNo
         private void FinishButtonClick(object sender, EventArgs e)
         {
             ZenveNoManager.GetManager().FinalizeInstaller(false);
-            if (txtExecuteOnClose.Visible && txtExecuteOnClose.Checked)
+            if (chbExecuteOnClose.Visible && chbExecuteOnClose.Checked)
             {
                 // Launched on a separate thread so the parent form can close without waiting for
                 // the process to start.
@@ -152,15 +152,15 @@ namespace ZenveNo
             this.btnQuit = new ZenveNo.UILayouts.UIComponents.PictureBoxEx();
             this.imgProductLogoSmall = new ZenveNo.UILayouts.UIComponents.PictureBoxEx();
             this.simplePageIndicator = new ZenveNo.UILayouts.UIComponents.SimplePageIndicator();
-            this.downloadIcon = new ZenveNo.UILayouts.UIComponents.PictureBoxEx();
+            this.icnSuccess = new ZenveNo.UILayouts.UIComponents.PictureBoxEx();
             this.txtText = new ZenveNo.UILayouts.UIComponents.RichTextBoxEx();
             this.imgProductLogo = new ZenveNo.UILayouts.UIComponents.PictureBoxEx();
             this.btnFinish = new ZenveNo.UILayouts.UIComponents.ButtonEx();
-            this.txtExecuteOnClose = new ZenveNo.UILayouts.UIComponents.CheckBoxEx();
+            this.chbExecuteOnClose = new ZenveNo.UILayouts.UIComponents.CheckBoxEx();
             this.pnlTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btnQuit)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgProductLogoSmall)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.downloadIcon)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icnSuccess)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgProductLogo)).BeginInit();
             this.SuspendLayout();
             // 
@@ -234,20 +234,20 @@ namespace ZenveNo
             this.simplePageIndicator.Size = new System.Drawing.Size(122, 32);
             this.simplePageIndicator.TabIndex = 201;
             // 
-            // downloadIcon
+            // icnSuccess
             // 
-            this.downloadIcon.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.downloadIcon.BackColor = System.Drawing.Color.Transparent;
-            this.downloadIcon.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.downloadIcon.Image = global::DotWrapper.Properties.Resources.Success_Icon;
-            this.downloadIcon.Location = new System.Drawing.Point(90, 124);
-            this.downloadIcon.Name = "downloadIcon";
-            this.downloadIcon.Rounded = false;
-            this.downloadIcon.Size = new System.Drawing.Size(46, 46);
-            this.downloadIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.downloadIcon.TabIndex = 111;
-            this.downloadIcon.TabStop = false;
-            this.downloadIcon.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BackgroundMouseDown);
+            this.icnSuccess.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.icnSuccess.BackColor = System.Drawing.Color.Transparent;
+            this.icnSuccess.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.icnSuccess.Image = global::DotWrapper.Properties.Resources.Success_Icon;
+            this.icnSuccess.Location = new System.Drawing.Point(90, 124);
+            this.icnSuccess.Name = "icnSuccess";
+            this.icnSuccess.Rounded = false;
+            this.icnSuccess.Size = new System.Drawing.Size(46, 46);
+            this.icnSuccess.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.icnSuccess.TabIndex = 111;
+            this.icnSuccess.TabStop = false;
+            this.icnSuccess.MouseDown += new System.Windows.Forms.MouseEventHandler(this.BackgroundMouseDown);
             // 
             // txtText
             // 
@@ -306,24 +306,24 @@ namespace ZenveNo
             this.btnFinish.UseVisualStyleBackColor = false;
             this.btnFinish.Click += new System.EventHandler(this.FinishButtonClick);
             // 
-            // txtExecuteOnClose
+            // chbExecuteOnClose
             // 
-            this.txtExecuteOnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.txtExecuteOnClose.AutoSize = true;
-            this.txtExecuteOnClose.BackColor = System.Drawing.Color.Transparent;
-            this.txtExecuteOnClose.Checked = true;
-            this.txtExecuteOnClose.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.txtExecuteOnClose.FlatAppearance.BorderSize = 0;
-            this.txtExecuteOnClose.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
-            this.txtExecuteOnClose.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
-            this.txtExecuteOnClose.Font = new System.Drawing.Font("Segoe UI", 9.75F);
-            this.txtExecuteOnClose.ForeColor = System.Drawing.Color.WhiteSmoke;
-            this.txtExecuteOnClose.Location = new System.Drawing.Point(90, 285);
-            this.txtExecuteOnClose.Name = "txtExecuteOnClose";
-            this.txtExecuteOnClose.Size = new System.Drawing.Size(200, 21);
-            this.txtExecuteOnClose.TabIndex = 10;
-            this.txtExecuteOnClose.Text = "Launch the application on exit";
-            this.txtExecuteOnClose.UseVisualStyleBackColor = false;
+            this.chbExecuteOnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.chbExecuteOnClose.AutoSize = true;
+            this.chbExecuteOnClose.BackColor = System.Drawing.Color.Transparent;
+            this.chbExecuteOnClose.Checked = true;
+            this.chbExecuteOnClose.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chbExecuteOnClose.FlatAppearance.BorderSize = 0;
+            this.chbExecuteOnClose.FlatAppearance.CheckedBackColor = System.Drawing.Color.Transparent;
+            this.chbExecuteOnClose.FlatAppearance.MouseDownBackColor = System.Drawing.Color.Transparent;
+            this.chbExecuteOnClose.Font = new System.Drawing.Font("Segoe UI", 9.75F);
+            this.chbExecuteOnClose.ForeColor = System.Drawing.Color.WhiteSmoke;
+            this.chbExecuteOnClose.Location = new System.Drawing.Point(90, 285);
+            this.chbExecuteOnClose.Name = "chbExecuteOnClose";
+            this.chbExecuteOnClose.Size = new System.Drawing.Size(200, 21);
+            this.chbExecuteOnClose.TabIndex = 10;
+            this.chbExecuteOnClose.Text = "Launch the application on exit";
+            this.chbExecuteOnClose.UseVisualStyleBackColor = false;
             // 
             // FrmFinishPage
             // 
@@ -332,11 +332,11 @@ namespace ZenveNo
             this.AutoScroll = true;
             this.ClientSize = new System.Drawing.Size(600, 420);
             this.Controls.Add(this.pnlTop);
-            this.Controls.Add(this.downloadIcon);
+            this.Controls.Add(this.icnSuccess);
             this.Controls.Add(this.txtText);
             this.Controls.Add(this.imgProductLogo);
             this.Controls.Add(this.btnFinish);
-            this.Controls.Add(this.txtExecuteOnClose);
+            this.Controls.Add(this.chbExecuteOnClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FrmFinishPage";
             this.Text = "Product";
@@ -345,7 +345,7 @@ namespace ZenveNo
             this.pnlTop.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.btnQuit)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgProductLogoSmall)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.downloadIcon)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.icnSuccess)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imgProductLogo)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

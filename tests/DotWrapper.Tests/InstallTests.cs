@@ -92,7 +92,7 @@ namespace DotWrapper.Tests
         {
             ExpressToProgress();
             WaitFor(() => Page is FrmFinishPage);
-            Assert.True(Find<CheckBox>("txtExecuteOnClose").Visible);
+            Assert.True(Find<CheckBox>("chbExecuteOnClose").Visible);
             Assert.True(Directory.Exists(PackageManagerPro.PackagesFolder));
 
             Click("btnFinish");
@@ -109,7 +109,7 @@ namespace DotWrapper.Tests
 
             ZenveNo.Installation.WinForm.FormPageManager.GetManager().LoadFormName("finishPage");
 
-            Assert.False(Find<CheckBox>("txtExecuteOnClose").Visible);
+            Assert.False(Find<CheckBox>("chbExecuteOnClose").Visible);
         }
 
         [Fact]
