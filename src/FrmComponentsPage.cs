@@ -127,40 +127,40 @@ namespace ZenveNo
 
         protected override void NextPage(object sender, System.EventArgs e)
         {
-            String COMPONENTS_PARAMS_String = "";
+            String componentsParams = "";
 
             // The viewer box is not wired to components_CheckedChanged, so pdfViewerBool stays
             // true and the list is never empty here.
             if (pdfViewerBool)
             {
-                COMPONENTS_PARAMS_String += pdfViewerParam;
+                componentsParams += pdfViewerParam;
             }
             if (shellExtensionsBool)
             {
-                COMPONENTS_PARAMS_String += shellExtensionsParam;
+                componentsParams += shellExtensionsParam;
             }
             if (pluginBool)
             {
-                COMPONENTS_PARAMS_String += pluginParam;
+                componentsParams += pluginParam;
             }
             if (spellCheckBool)
             {
-                COMPONENTS_PARAMS_String += spellCheckParam;
+                componentsParams += spellCheckParam;
             }
-            if (COMPONENTS_PARAMS_String != "")
+            if (componentsParams != "")
             {
                 // Drops the trailing ", " left by the last appended item. With only viewer and
                 // plugin checked, "pdfviewer, ffaddin, " becomes "pdfviewer, ffaddin".
-                COMPONENTS_PARAMS_String = COMPONENTS_PARAMS_String.Remove(COMPONENTS_PARAMS_String.Length - 2);
+                componentsParams = componentsParams.Remove(componentsParams.Length - 2);
             }
 
             // The result is /COMPONENTS="pdfviewer, ffaddin" followed by a space, and the trailing
             // space is part of the stored value.
-            COMPONENTS_PARAMS_String = "/COMPONENTS=\"" + COMPONENTS_PARAMS_String + "\" ";
+            componentsParams = "/COMPONENTS=\"" + componentsParams + "\" ";
 
             // Overwritten on every Next, so returning to this page and changing choices replaces
             // the earlier value.
-            ZenveNo.Installation.Configuration.ConfigParser.GetConfig().SetStringValue("//Config/COMPONENTS_PARAMS", COMPONENTS_PARAMS_String);
+            ZenveNo.Installation.Configuration.ConfigParser.GetConfig().SetStringValue("//Config/COMPONENTS_PARAMS", componentsParams);
 
             base.NextPage(sender, e);
         }

@@ -55,9 +55,9 @@ namespace ZenveNo
         protected override void OnShown(object sender, EventArgs e)
         {
             base.OnShown(sender, e);
-            Color colorValue1 = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
-            Color colorValue2 = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
-            this.simplePageIndicator.SetCount(7, 1, colorValue1, colorValue2);
+            Color checkedColor = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
+            Color uncheckedColor = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
+            this.simplePageIndicator.SetCount(7, 1, checkedColor, uncheckedColor);
             // Reading the folder on every show means a page revisited through Back or Next shows
             // the last saved choice. An empty string is used when no folder is set.
             this.folderSelectBox.Text = ConfigParser.GetConfig().GetStringValue("//Config/INSTALLATION_FOLDER", "");

@@ -23,11 +23,11 @@ namespace ZenveNo
         }
         void RichTextBoxContentsResized(Object sender, EventArgs e)
         {
-            RichTextBox rChatBox = (sender as RichTextBox);
-            using (Graphics graphics = Graphics.FromHwnd(rChatBox.Handle))
+            RichTextBox richTextBox = (sender as RichTextBox);
+            using (Graphics graphics = Graphics.FromHwnd(richTextBox.Handle))
             {
-                SizeF stringSize = graphics.MeasureString(rChatBox.Text, rChatBox.Font);
-                rChatBox.Size = stringSize.ToSize();
+                SizeF stringSize = graphics.MeasureString(richTextBox.Text, richTextBox.Font);
+                richTextBox.Size = stringSize.ToSize();
             }
         }
         protected override void BackgroundMouseDown(object sender, MouseEventArgs e)
@@ -104,15 +104,15 @@ namespace ZenveNo
             // becomes visible.
             if (!(sender as Form).Visible)
                 return;
-            Color unCheckClr = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
-            Color checkClr = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
+            Color checkedColor = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorChecked");
+            Color uncheckedColor = ConfigParser.GetConfig().GetColorValue("//FormDesign/PageIndicatorUnchecked");
 
             // The indicator count depends on the path: 7 for a custom install, 4 otherwise.
             if (DotForm.customInstall)
-                this.simplePageIndicator.SetCount(7, 0, unCheckClr, checkClr);
+                this.simplePageIndicator.SetCount(7, 0, checkedColor, uncheckedColor);
 
             else
-                this.simplePageIndicator.SetCount(4, 0, unCheckClr, checkClr);
+                this.simplePageIndicator.SetCount(4, 0, checkedColor, uncheckedColor);
 
             this.simplePageIndicator.Refresh();
 
