@@ -116,7 +116,6 @@ namespace ZenveNo
                 Thread thread = new Thread(() =>
                 {
                     RunAppPostInstall();
-                    return;
                 });
                 thread.Start();
             }

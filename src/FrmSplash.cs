@@ -43,9 +43,8 @@ namespace ZenveNo
             // of Init or the form switch.
             triggerUIComponents(false);
 
-            // installerInitiated and customInstall are not declared here, so they belong to
-            // DotForm; the first click starts the installer, and later clicks only advance to the
-            // next form.
+            // The first click starts the installer, and later clicks only advance to the next
+            // form.
             if (!installerInitiated)
             {
                 installerInitiated = true;
